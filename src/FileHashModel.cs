@@ -7,6 +7,7 @@ namespace Sellerix.PlatformVersion.Common.DataTransferObjects
     /// One file's name and hash. Both members are marked required, so a message lacking either
     /// fails to deserialize.
     /// </summary>
+    [DataContract]
     public class FileHashModel: IBaseDTO
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace Sellerix.PlatformVersion.Common.DataTransferObjects
     /// One build report: a release version, a device platform, a whole-build hash and a hash per
     /// file. Order fixes member sequence on the wire, so renumbering breaks existing peers.
     /// </summary>
+    [DataContract]
     public class LoadHashDTO: IBaseDTO
     {
         /// <summary>

@@ -1,0 +1,9 @@
+namespace Sellerix.Types.Interfaces
+{
+    /// <summary>
+    /// Marks a data transfer object.
+    /// </summary>
+    public interface IBaseDTO
+    {
+    }
+}
